@@ -1,0 +1,58 @@
+namespace MCUtilities.Model.Request {
+    using System.Runtime.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Movie", Namespace="http://schemas.datacontract.org/2004/07/MCUtilities.Model.Request")]
+    public class Movie {
+        
+        private RenmerexDynamicAttribute[] DAField;
+        
+        private string MovieGUIDField;
+        
+        private string OptionField;
+        
+        private string TVDeviceGUIDField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RenmerexDynamicAttribute[] DA {
+            get {
+                return this.DAField;
+            }
+            set {
+                this.DAField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MovieGUID {
+            get {
+                return this.MovieGUIDField;
+            }
+            set {
+                this.MovieGUIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Option {
+            get {
+                return this.OptionField;
+            }
+            set {
+                this.OptionField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TVDeviceGUID {
+            get {
+                return this.TVDeviceGUIDField;
+            }
+            set {
+                this.TVDeviceGUIDField = value;
+            }
+        }
+    }
+}
