@@ -35,6 +35,12 @@ namespace Galvelio.Client.Android {
             public const int webViewDialog=2131034115;			
 			// aapt resource value: 2131034113			
             public const int webViewMain=2131034113;			
+			// aapt resource value: 2131034116
+            public const int mywebView1=2131034116;
+			// aapt resource value: 2131034117
+            public const int fullscreen_custom_content=2131034117;
+			// aapt resource value: 2131034118
+            public const int mywebview=2131034118;
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -45,6 +51,8 @@ namespace Galvelio.Client.Android {
 			public const int Main=2130903040;	
 			// aapt resource value: 2130903041			
             public const int WebviewDialog=2130903041;			
+			// aapt resource value: 2130903042
+            public const int customlayout=2130903042;
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

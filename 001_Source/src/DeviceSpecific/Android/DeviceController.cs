@@ -27,7 +27,7 @@ namespace Galvelio.Client.Android.DeviceSpecific {
         public DeviceController(global::Android.App.Activity context)
         {
             currentContext = context;
-            deviceWebview = currentContext.FindViewById<WebView>(Resource.Id.webViewMain);
+            deviceWebview = currentContext.FindViewById<WebView>(Resource.Id.mywebView1);
         }
         #endregion
 

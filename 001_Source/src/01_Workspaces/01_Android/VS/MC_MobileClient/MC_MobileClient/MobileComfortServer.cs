@@ -8,6 +8,19 @@ using MCUtilities.Model.Response;
 using Newtonsoft.Json;
 using System.Linq;
 using System.ServiceModel;
+using Galvelio.Client.Core.Configuration;
+using Register = MCUtilities.Model.Request.Register;
+using FreshContentItems = MCUtilities.Model.Response.FreshContentItems;
+using GalvelioSettings = MCUtilities.Model.Response.GalvelioSettings;
+using Movie = MCUtilities.Model.Response.Movie;
+using Radio = MCUtilities.Model.Response.Radio;
+using RoomService = MCUtilities.Model.Response.RoomService;
+using Rss = MCUtilities.Model.Response.Rss;
+using StatusAndInfo = MCUtilities.Model.Response.StatusAndInfo;
+using SupportedLanguages = MCUtilities.Model.Response.SupportedLanguages;
+using TVChannels = MCUtilities.Model.Response.TVChannels;
+using WeatherService = MCUtilities.Model.Response.WeatherService;
+using WelcomePage = MCUtilities.Model.Response.WelcomePage;
 
 namespace Galvelio.Client.Core
 {
