@@ -349,7 +349,6 @@ namespace Android.Media
     [Register("android/media/AudioTrack")]
     public class AudioTrack : Java.Lang.Object
     {
-        protected AudioTrack(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         [Register("android/media/AudioTrack$OnPlaybackPositionUpdateListener")]
         public interface IOnPlaybackPositionUpdateListener : IJavaObject { }

@@ -25,13 +25,12 @@ namespace Android.Runtime
 
     public struct JValue
     {
-        enum Kind : byte { Bool, Int, Long, Handle }
+        enum Kind : byte { Bool, Int, Handle }
         readonly long value;
         readonly Kind kind;
         JValue(long value, Kind kind) { this.value = value; this.kind = kind; }
         public JValue(bool value) : this(value ? 1 : 0, Kind.Bool) { }
         public JValue(int value) : this(value, Kind.Int) { }
-        public JValue(long value) : this(value, Kind.Long) { }
         public JValue(IntPtr value) : this((long)value, Kind.Handle) { }
         public JValue(IJavaObject value) : this(value == null ? IntPtr.Zero : value.Handle) { }
 
@@ -223,7 +222,6 @@ namespace Android.Runtime
         public static IntPtr GetObjectField(IntPtr jobject, IntPtr jfieldID) => Field<IntPtr>(jobject, FieldKey(jfieldID));
         public static int GetStaticIntField(IntPtr jclass, IntPtr jfieldID) => Field<int>(jclass, FieldKey(jfieldID));
         public static void SetField(IntPtr jobject, IntPtr jfieldID, int val) => Store(jobject, jfieldID, val);
-        public static void SetField(IntPtr jobject, IntPtr jfieldID, long val) => Store(jobject, jfieldID, val);
         public static void SetField(IntPtr jobject, IntPtr jfieldID, bool val) => Store(jobject, jfieldID, val);
         public static void SetField(IntPtr jobject, IntPtr jfieldID, IntPtr val) => Store(jobject, jfieldID, val);
         public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, int val) => Store(jclass, jfieldID, val);
@@ -293,14 +291,12 @@ namespace Java.Lang
     [Register("java/lang/Throwable")]
     public class Throwable : Object
     {
-        public Throwable(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
         public string Message => null;
     }
 
     [Register("java/lang/Runnable")]
     public interface IRunnable : IJavaObject
     {
-        void Run();
     }
 
     public class Runtime : Object
@@ -361,7 +357,6 @@ namespace Java.Net
     [Register("java/net/URL")]
     public sealed class URL : Java.Lang.Object
     {
-        public URL(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public static void SetURLStreamHandlerFactory(IURLStreamHandlerFactory factory)
         {
@@ -372,7 +367,6 @@ namespace Java.Net
     [Register("java/net/URLConnection")]
     public class URLConnection : Java.Lang.Object
     {
-        protected URLConnection(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     [Register("java/net/URLStreamHandler")]
