@@ -24,14 +24,11 @@ class Program
 {
     static void Main(string[] args)
     {
+        // An option stands for its env setting; the device reads them when it first starts.
         string Option(string name) => args.SkipWhile(a => a != name).Skip(1).FirstOrDefault();
-        Host.Storage = Option("--storage") ?? Host.Storage;
-        Host.Model = Option("--model") ?? Host.Model;
-        if (Option("--display") is string display)
-        {
-            var d = display.Split('x', '@');
-            Host.Display = (int.Parse(d[0]), int.Parse(d[1]), float.Parse(d[2], System.Globalization.CultureInfo.InvariantCulture));
-        }
+        foreach (var (option, setting) in new[] { ("--storage", "ANDROID_STORAGE"), ("--model", "ANDROID_MODEL"), ("--display", "ANDROID_DISPLAY") })
+            if (Option(option) is string value)
+                Environment.SetEnvironmentVariable(setting, value);
 
         string config;
         using (var zip = ZipFile.OpenRead(Path.Combine(AppContext.BaseDirectory, "Assets", "www", "assets.zip")))

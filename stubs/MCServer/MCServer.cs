@@ -139,7 +139,7 @@ namespace MCServer
         JToken Messages(string option, JObject request, string device)
         {
             var ids = (request["MessageIDList"] as JArray)?.Values<string>().ToArray() ?? new string[0];
-            if (option == "setDeleteMessages" || (option != "getMessages" && option != "getMessageByID"))
+            if (option != "getMessages" && option != "getMessageByID")
                 foreach (var id in ids)
                     messageStates[id] = option == "setDeleteMessages" ? "deleted" : "read";
 
