@@ -9,6 +9,7 @@ using Android.Content;
 using Android.Webkit;
 using Galvelio.Client.Android;
 using Galvelio.Client.Core;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -81,6 +82,18 @@ namespace Galvelio.Client.Tests
 
         public string ReadContent(string name) => File.ReadAllText(Path.Combine(Content, name));
 
+        // A JSON file that the app's threads rewrite, read once it is whole again.
+        public JObject ReadJson(string path)
+        {
+            JObject json = null;
+            WaitFor(() =>
+            {
+                try { json = JObject.Parse(File.ReadAllText(path)); return true; }
+                catch (JsonReaderException) { return false; }
+            });
+            return json;
+        }
+
         public void EditData(string requestType, Action<JObject> edit)
         {
             var path = Path.Combine(Data, requestType + ".json");
@@ -98,7 +111,7 @@ namespace Galvelio.Client.Tests
         }
 
         public string StoredContentStamp() =>
-            (string)JObject.Parse(File.ReadAllText(Path.Combine(Www, "data", "global", "_contentSynchronizer.json")))["ContentTimeStamp"];
+            (string)ReadJson(Path.Combine(Www, "data", "global", "_contentSynchronizer.json"))["ContentTimeStamp"];
 
         public void Relaunch(Intent intent)
         {

@@ -55,10 +55,10 @@ namespace Galvelio.Client.Tests
             var mark = device.Mark();
             device.Call("saveProperty", "OTH", "Other Hotel", Guid.NewGuid().ToString(), "en-us", Device.English);
 
-            var config = JObject.Parse(File.ReadAllText(Path.Combine(device.Www, "data", "global", "_config.json")));
+            var config = device.ReadJson(Path.Combine(device.Www, "data", "global", "_config.json"));
             Assert.False((bool)config["LoginRequire"]);
             Assert.True((bool)config["WaitingContent"]);
-            Assert.Contains("Other Hotel", device.ReadContent("StatusAndInfo.js"));
+            device.WaitFor(() => device.ReadContent("StatusAndInfo.js").Contains("Other Hotel"));
             device.WaitJs(mark, "galvelio.onEvent(\"StatusAndInfo\", null);");
         }
 
@@ -98,8 +98,8 @@ namespace Galvelio.Client.Tests
             device.Server.UpdateGenericContent();
 
             Assert.Equal(stamp, device.StoredContentStamp());
-            Assert.Contains("var Menu_en_us = ", device.ReadContent("Menu_en-us.js"));
-            Assert.Contains("\"URL\":\"messages\"", device.ReadContent("Menu.js"));
+            device.WaitFor(() => device.ReadContent("Menu_en-us.js").Contains("var Menu_en_us = "));
+            device.WaitFor(() => device.ReadContent("Menu.js").Contains("\"URL\":\"messages\""));
             Assert.True(File.Exists(Path.Combine(device.Content, "HouseKeeping_towels_en-us.js")));
             Assert.True(File.Exists(Path.Combine(device.Content, "images", "logo.png")));
             device.WaitJs(mark, "galvelio.onEvent(\"HouseKeeping\", {\"l\":\"en-us\",\"q\":\"towels\"});");
@@ -144,14 +144,14 @@ namespace Galvelio.Client.Tests
             var mark = device.Mark();
             Host.NewIntent(new Intent().PutExtra("OpenMessages", true));
             device.WaitJs(mark, "galvelio.gotoMessages();");
-            Assert.Contains("var MCUtilities_Message_Detail = ", File.ReadAllText(Path.Combine(device.Content, "messages", "1.js")));
+            device.WaitFor(() => device.ReadContent(Path.Combine("messages", "1.js")).Contains("var MCUtilities_Message_Detail = "));
             Assert.True(File.Exists(Path.Combine(device.Content, "messages", "2.js")));
 
             device.Call("setMessageState", "setReadMessages", "1");
-            Assert.Contains("\"ID\":\"1\",\"Status\":\"read\"", device.ReadContent("Messages.js"));
+            device.WaitFor(() => device.ReadContent("Messages.js").Contains("\"ID\":\"1\",\"Status\":\"read\""));
             device.Call("setMessageState", "setDeleteMessages", "2");
-            device.WaitFor(() => !device.ReadContent("Messages.js").Contains("\"ID\":\"2\""));
-            Assert.Contains("\"ID\":\"1\",\"Status\":\"read\"", device.ReadContent("Messages.js"));
+            device.WaitFor(() => device.ReadContent("Messages.js") is var messages
+                && !messages.Contains("\"ID\":\"2\"") && messages.Contains("\"ID\":\"1\",\"Status\":\"read\""));
 
             device.Relaunch(new Intent().PutExtra("OpenMessages", true));
             device.WaitFor(() => device.WebView.Urls.Contains("javascript:galvelio.gotoMessages();"));
@@ -161,16 +161,16 @@ namespace Galvelio.Client.Tests
         public void BridgeCallsReachTheirJobs()
         {
             device.Call("setLanguage", "de-de");
-            Assert.Contains("\"LanguageCode\":\"de-de\"", device.ReadContent("StatusAndInfo.js"));
+            device.WaitFor(() => device.ReadContent("StatusAndInfo.js").Contains("\"LanguageCode\":\"de-de\""));
 
             foreach (var export in new[] { "login", "logout", "register", "unRegister" })
             {
                 var name = export + Guid.NewGuid();
                 device.EditData("MCUtilities.StatusAndInfoRequest", d => d["HotelName"] = name);
                 device.Call(export);
-                Assert.Contains(name, device.ReadContent("StatusAndInfo.js"));
+                device.WaitFor(() => device.ReadContent("StatusAndInfo.js").Contains(name));
             }
-            Assert.Contains("\"LanguageCode\":\"de-de\"", device.ReadContent("StatusAndInfo.js"));
+            device.WaitFor(() => device.ReadContent("StatusAndInfo.js").Contains("\"LanguageCode\":\"de-de\""));
 
             device.Call("saveFile", "notes/guest.txt", "hello");
             Assert.Equal("hello", device.ReadContent(Path.Combine("notes", "guest.txt")));
