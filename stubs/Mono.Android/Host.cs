@@ -21,6 +21,9 @@ namespace Android.App
         static Host()
         {
             Console.SetOut(new LogWriter(Console.Out));
+            // A content round runs a dozen blocking requests on the thread pool at once: they start together, rather than
+            // wait for .NET to add a pool thread every half second until they time out.
+            ThreadPool.SetMinThreads(64, 64);
             var display = (System.Environment.GetEnvironmentVariable("ANDROID_DISPLAY") ?? "1280x800@149").Split('x', '@');
             Display = (int.Parse(display[0]), int.Parse(display[1]), float.Parse(display[2], System.Globalization.CultureInfo.InvariantCulture));
             var thread = new Thread(() =>

@@ -54,6 +54,8 @@ namespace Galvelio.Client.Tests
             });
             WaitFor(() => MobileComfortServer.GetInstance() != null);
             Call("saveProperty", "GAL", "Galvelio Hotel", Hotel, "en-us", English);
+            // The status sync brings the guest's status from the MCS: logged in.
+            WaitFor(() => ReadContent("StatusAndInfo.js").Contains("\"DeviceStatus\":1"));
         }
 
         public string Www => Path.Combine(Storage, "www");

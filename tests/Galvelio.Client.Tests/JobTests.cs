@@ -144,14 +144,17 @@ namespace Galvelio.Client.Tests
             var mark = device.Mark();
             Host.NewIntent(new Intent().PutExtra("OpenMessages", true));
             device.WaitJs(mark, "galvelio.gotoMessages();");
-            device.WaitFor(() => device.ReadContent(Path.Combine("messages", "1.js")).Contains("var MCUtilities_Message_Detail = "));
+            // The thread that gets the new list saves the details, then the list; each list from the server is on the
+            // device before the next change, whose list it could overwrite.
+            device.WaitFor(() => File.Exists(Path.Combine(device.Content, "Messages.js")) && device.ReadContent("Messages.js").Contains("\"ID\":\"2\""));
+            Assert.Contains("var MCUtilities_Message_Detail = ", File.ReadAllText(Path.Combine(device.Content, "messages", "1.js")));
             Assert.True(File.Exists(Path.Combine(device.Content, "messages", "2.js")));
 
-            device.Call("setMessageState", "setReadMessages", "1");
-            device.WaitFor(() => device.ReadContent("Messages.js").Contains("\"ID\":\"1\",\"Status\":\"read\""));
             device.Call("setMessageState", "setDeleteMessages", "2");
+            device.WaitFor(() => device.ReadContent("Messages.js") is var list && list.Contains("\"ID\":\"1\"") && !list.Contains("\"ID\":\"2\""));
+            device.Call("setMessageState", "setReadMessages", "1");
             device.WaitFor(() => device.ReadContent("Messages.js") is var messages
-                && !messages.Contains("\"ID\":\"2\"") && messages.Contains("\"ID\":\"1\",\"Status\":\"read\""));
+                && messages.Contains("\"ID\":\"1\",\"Status\":\"read\"") && !messages.Contains("\"ID\":\"2\""));
 
             device.Relaunch(new Intent().PutExtra("OpenMessages", true));
             device.WaitFor(() => device.WebView.Urls.Contains("javascript:galvelio.gotoMessages();"));
