@@ -55,7 +55,7 @@ namespace Galvelio.Client.Tests
             WaitFor(() => MobileComfortServer.GetInstance() != null);
             Call("saveProperty", "GAL", "Galvelio Hotel", Hotel, "en-us", English);
             // The status sync brings the guest's status from the MCS: logged in.
-            WaitFor(() => ReadContent("StatusAndInfo.js").Contains("\"DeviceStatus\":1"));
+            WaitContent("StatusAndInfo.js", "\"DeviceStatus\":1");
         }
 
         public string Www => Path.Combine(Storage, "www");
@@ -81,16 +81,17 @@ namespace Galvelio.Client.Tests
         public string[] LogSince((int Js, int Log) mark) => Host.LogLines().Skip(mark.Log).ToArray();
         public void WaitJs((int Js, int Log) mark, string script, int seconds = 20) => WaitFor(() => JsSince(mark).Contains("javascript:" + script), seconds);
         public void WaitLog((int Js, int Log) mark, string text) => WaitFor(() => LogSince(mark).Any(l => l.Contains(text)));
+        public void WaitContent(string name, string text) => WaitFor(() => ReadContent(name).Contains(text));
 
         public string ReadContent(string name) => File.ReadAllText(Path.Combine(Content, name));
 
-        // A JSON file that the app's threads rewrite, read once it is whole again.
-        public JObject ReadJson(string path)
+        // A JSON file of data/global that the app's threads rewrite, read once it is whole again.
+        public JObject ReadJson(string name)
         {
             JObject json = null;
             WaitFor(() =>
             {
-                try { json = JObject.Parse(File.ReadAllText(path)); return true; }
+                try { json = JObject.Parse(File.ReadAllText(Path.Combine(Www, "data", "global", name))); return true; }
                 catch (JsonReaderException) { return false; }
             });
             return json;
@@ -113,7 +114,7 @@ namespace Galvelio.Client.Tests
         }
 
         public string StoredContentStamp() =>
-            (string)ReadJson(Path.Combine(Www, "data", "global", "_contentSynchronizer.json"))["ContentTimeStamp"];
+            (string)ReadJson("_contentSynchronizer.json")["ContentTimeStamp"];
 
         public void Relaunch(Intent intent)
         {

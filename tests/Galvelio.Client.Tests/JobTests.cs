@@ -55,10 +55,10 @@ namespace Galvelio.Client.Tests
             var mark = device.Mark();
             device.Call("saveProperty", "OTH", "Other Hotel", Guid.NewGuid().ToString(), "en-us", Device.English);
 
-            var config = device.ReadJson(Path.Combine(device.Www, "data", "global", "_config.json"));
+            var config = device.ReadJson("_config.json");
             Assert.False((bool)config["LoginRequire"]);
             Assert.True((bool)config["WaitingContent"]);
-            device.WaitFor(() => device.ReadContent("StatusAndInfo.js").Contains("Other Hotel"));
+            device.WaitContent("StatusAndInfo.js", "Other Hotel");
             device.WaitJs(mark, "galvelio.onEvent(\"StatusAndInfo\", null);");
         }
 
@@ -68,7 +68,7 @@ namespace Galvelio.Client.Tests
             var name = "Galvelio " + Guid.NewGuid();
             var mark = device.Mark();
             device.EditData("MCUtilities.StatusAndInfoRequest", d => d["HotelName"] = name);
-            device.WaitFor(() => device.ReadContent("StatusAndInfo.js").Contains(name));
+            device.WaitContent("StatusAndInfo.js", name);
             device.WaitJs(mark, "galvelio.onEvent(\"StatusAndInfo\", null);");
 
             device.Mcs.Stop();
@@ -98,8 +98,8 @@ namespace Galvelio.Client.Tests
             device.Server.UpdateGenericContent();
 
             Assert.Equal(stamp, device.StoredContentStamp());
-            device.WaitFor(() => device.ReadContent("Menu_en-us.js").Contains("var Menu_en_us = "));
-            device.WaitFor(() => device.ReadContent("Menu.js").Contains("\"URL\":\"messages\""));
+            device.WaitContent("Menu_en-us.js", "var Menu_en_us = ");
+            device.WaitContent("Menu.js", "\"URL\":\"messages\"");
             Assert.True(File.Exists(Path.Combine(device.Content, "HouseKeeping_towels_en-us.js")));
             Assert.True(File.Exists(Path.Combine(device.Content, "images", "logo.png")));
             device.WaitJs(mark, "galvelio.onEvent(\"HouseKeeping\", {\"l\":\"en-us\",\"q\":\"towels\"});");
@@ -164,16 +164,16 @@ namespace Galvelio.Client.Tests
         public void BridgeCallsReachTheirJobs()
         {
             device.Call("setLanguage", "de-de");
-            device.WaitFor(() => device.ReadContent("StatusAndInfo.js").Contains("\"LanguageCode\":\"de-de\""));
+            device.WaitContent("StatusAndInfo.js", "\"LanguageCode\":\"de-de\"");
 
             foreach (var export in new[] { "login", "logout", "register", "unRegister" })
             {
                 var name = export + Guid.NewGuid();
                 device.EditData("MCUtilities.StatusAndInfoRequest", d => d["HotelName"] = name);
                 device.Call(export);
-                device.WaitFor(() => device.ReadContent("StatusAndInfo.js").Contains(name));
+                device.WaitContent("StatusAndInfo.js", name);
             }
-            device.WaitFor(() => device.ReadContent("StatusAndInfo.js").Contains("\"LanguageCode\":\"de-de\""));
+            device.WaitContent("StatusAndInfo.js", "\"LanguageCode\":\"de-de\"");
 
             device.Call("saveFile", "notes/guest.txt", "hello");
             Assert.Equal("hello", device.ReadContent(Path.Combine("notes", "guest.txt")));

@@ -127,7 +127,7 @@ namespace Galvelio.Client.Tests
             var first = new DeviceController(Host.Current).DeviceID;
             device.Relaunch(new Intent());
             Assert.Equal(first, new DeviceController(Host.Current).DeviceID);
-            Assert.Equal(first, (string)device.ReadJson(Path.Combine(device.Www, "data", "global", "_config.json"))["DeviceMAC"]);
+            Assert.Equal(first, (string)device.ReadJson("_config.json")["DeviceMAC"]);
         }
     }
 }
