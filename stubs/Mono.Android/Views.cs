@@ -55,6 +55,8 @@ namespace Android.Views
     public class ViewGroup : View
     {
         public void AddView(View child) => Children.Add(child);
+        public void RemoveAllViews() => Children.Clear();
+        public int ChildCount => Children.Count;
     }
 
     public class Window

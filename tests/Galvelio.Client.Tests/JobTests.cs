@@ -207,8 +207,12 @@ namespace Galvelio.Client.Tests
             device.Call("audioCommand", "getVolume", "");
             device.WaitJs(mark, "radio.setVolumeLevel(0.46666667)");
 
+            // Switching stations plays again without a stop: the wifi lock is taken once, and one release frees it.
+            device.Call("audioCommand", "play", "http://radio.local/other");
+            device.WaitLog(mark, "(\"http://radio.local/other\")");
             device.Call("audioCommand", "stop", "");
             device.WaitLog(mark, "WifiLock released");
+            Assert.Single(device.LogSince(mark).TakeWhile(l => !l.Contains("WifiLock released")), l => l.Contains("WifiLock acquired"));
             mark = device.Mark();
             Host.Pause();
             device.WaitLog(mark, "MultiPlayer.stop ()V");
@@ -238,9 +242,9 @@ namespace Galvelio.Client.Tests
 
             var video = Host.Current.FindViewById<FrameLayout>(Resource.Id.fullscreen_custom_content);
             Host.Invoke(device.WebView.ShowCustomView);
-            Assert.Equal((ViewStates.Gone, ViewStates.Visible), (device.WebView.Visibility, video.Visibility));
+            Assert.Equal((ViewStates.Gone, ViewStates.Visible, 1), (device.WebView.Visibility, video.Visibility, video.ChildCount));
             Host.Invoke(device.WebView.HideCustomView);
-            Assert.Equal((ViewStates.Visible, ViewStates.Gone), (device.WebView.Visibility, video.Visibility));
+            Assert.Equal((ViewStates.Visible, ViewStates.Gone, 0), (device.WebView.Visibility, video.Visibility, video.ChildCount));
         }
 
         [Fact]

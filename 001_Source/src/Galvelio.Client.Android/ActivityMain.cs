@@ -241,6 +241,7 @@ namespace Galvelio.Client.Android
                 {
                     base.OnHideCustomView();
 
+                    containerView.RemoveAllViews();
                     webView.Visibility = ViewStates.Visible;
                     containerView.Visibility = ViewStates.Gone;
                     customViewCallback.OnCustomViewHidden();

@@ -161,8 +161,8 @@ namespace Galvelio.Client.Android.DeviceSpecific.BackgroundStreamingAudio {
         void AquireWifiLock(){
             if(wifiLock == null){
                 wifiLock = wifiManager.CreateWifiLock(WifiMode.Full, "xamarin_wifi_lock");
+                wifiLock.Acquire ();
             }
-            wifiLock.Acquire ();
         }
 
         void ReleaseWifiLock(){
