@@ -10,11 +10,11 @@ namespace Com.Spoledge.Aacdecoder {
 	[Register ("com/spoledge/aacdecoder/AACPlayer", DoNotGenerateAcw=true)]
 	public class AACPlayer : Java.Lang.Object {
 		[Register ("DEFAULT_AUDIO_BUFFER_CAPACITY_MS")]
-		public const int DefaultAudıoBufferCapacıtyMs = 1500;
+		public const int DefaultAudioBufferCapacityMs = 1500;
 		[Register ("DEFAULT_DECODE_BUFFER_CAPACITY_MS")]
-		public const int DefaultDecodeBufferCapacıtyMs = 700;
+		public const int DefaultDecodeBufferCapacityMs = 700;
 		[Register ("DEFAULT_EXPECTED_KBITSEC_RATE")]
-		public const int DefaultExpectedKbıtsecRate = 64;
+		public const int DefaultExpectedKbitsecRate = 64;
 
 		static IntPtr metadataCharEnc_jfieldId;
 

@@ -23,7 +23,7 @@ namespace Com.Spoledge.Aacdecoder {
 		static IntPtr STATE_IDLE_jfieldId;
 
 		[Register ("STATE_RUNNING")]
-		protected static int StateRunnıng {
+		protected static int StateRunning {
 			get {
 				if (STATE_RUNNING_jfieldId == IntPtr.Zero)
 					STATE_RUNNING_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "STATE_RUNNING", "I");
@@ -68,7 +68,7 @@ namespace Com.Spoledge.Aacdecoder {
 		static IntPtr decoderPointer_jfieldId;
 
 		[Register ("info")]
-		protected global::Com.Spoledge.Aacdecoder.Decoder.Info İnfo {
+		protected global::Com.Spoledge.Aacdecoder.Decoder.Info InfoField {
 			get {
 				if (info_jfieldId == IntPtr.Zero)
 					info_jfieldId = JNIEnv.GetFieldID (class_ref, "info", "Lcom/spoledge/aacdecoder/Decoder$Info;");

@@ -409,11 +409,11 @@ namespace Com.Spoledge.Aacdecoder {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.spoledge.aacdecoder']/class[@name='PCMFeed']/field[@name='MARKER_REACHED_ACTION_IGNORE']"
 		[Register ("MARKER_REACHED_ACTION_IGNORE")]
-		public const int MarkerReachedActıonIgnore = (int) -1;
+		public const int MarkerReachedActionIgnore = -1;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.spoledge.aacdecoder']/class[@name='PCMFeed']/field[@name='MARKER_REACHED_ACTION_PAUSE']"
 		[Register ("MARKER_REACHED_ACTION_PAUSE")]
-		public const int MarkerReachedActıonPause = (int) 1;
+		public const int MarkerReachedActionPause = 1;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.spoledge.aacdecoder']/class[@name='PCMFeed']/field[@name='audioTrack']"
 		[Register ("audioTrack")]
@@ -436,7 +436,7 @@ namespace Com.Spoledge.Aacdecoder {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.spoledge.aacdecoder']/class[@name='PCMFeed']/field[@name='isPlaying']"
 		[Register ("isPlaying")]
-		protected bool İsPlaying {
+		protected bool IsPlaying {
 			get {
 				if (isPlaying_jfieldId == IntPtr.Zero)
 					isPlaying_jfieldId = JNIEnv.GetFieldID (class_ref, "isPlaying", "Z");
