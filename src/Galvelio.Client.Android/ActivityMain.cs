@@ -47,7 +47,7 @@ namespace Galvelio.Client.Android
             }
 
 
-            OpenMessages = (bool)Intent.GetBooleanExtra("OpenMessages", false);
+            OpenMessages = Intent.GetBooleanExtra("OpenMessages", false);
 
             var assetController = new AssetController(this);
 
@@ -107,7 +107,7 @@ namespace Galvelio.Client.Android
 
             MobileComfortServer mcs = MobileComfortServer.GetInstance();
 
-            OpenMessages = (bool)intent.GetBooleanExtra("OpenMessages", false);
+            OpenMessages = intent.GetBooleanExtra("OpenMessages", false);
 
             if (OpenMessages == true)
             {
@@ -188,7 +188,7 @@ namespace Galvelio.Client.Android
             VISIBILITY = false;
             var webView = FindViewById<WebView>(Resource.Id.mywebView1);
             webView.OnPause();
-            StreamingBackgroundService.GetInstance(this).ExecuteCommand("com.xamarin.action.STOP", string.Empty);
+            StreamingBackgroundService.GetInstance(this).ExecuteCommand(StreamingBackgroundService.ActionStop, string.Empty);
         }
 
         public override void OnBackPressed()

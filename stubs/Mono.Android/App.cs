@@ -109,6 +109,8 @@ namespace Android.App
 
     public class AlertDialog : Dialog
     {
+        public const int ThemeDeviceDefaultLight = 5;
+
         public View View { get; private set; }
 
         public void SetCanceledOnTouchOutside(bool cancel) { }

@@ -8,8 +8,8 @@ namespace Galvelio.Client.Core
 		static string language;  
 		static string inetPub;
 		//Network status
-		static string MCSIpAddres;
-		static string GSIpAddres;
+		static string mcsIPAddress;
+		static string gsIPAddress;
         static string deviceToken;
         static bool loginRequire;
         static bool waitingContent;
@@ -22,8 +22,8 @@ namespace Galvelio.Client.Core
 		public static string InetPub { get{ return inetPub; } set{ inetPub = value;}}        
         public static string JsonPath { get{ return Path.Combine(inetPub,"data","global");} set{ inetPub = value;}}
         public static string ContentPath { get{ return Path.Combine(inetPub,"data","content");} set{ inetPub = value;}}
-        public static string MCSIPAddress { get{ return MCSIpAddres; } set{ MCSIpAddres = value;}}
-		public static string GSIPAddress { get{ return GSIpAddres; } set{ GSIpAddres = value;}}
+        public static string MCSIPAddress { get{ return mcsIPAddress; } set{ mcsIPAddress = value;}}
+		public static string GSIPAddress { get{ return gsIPAddress; } set{ gsIPAddress = value;}}
         public static string DeviceToken { get{ return deviceToken; } set{ deviceToken = value; } }
         #endregion
 

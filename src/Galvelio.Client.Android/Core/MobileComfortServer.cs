@@ -164,7 +164,7 @@ namespace Galvelio.Client.Core
 
         private void InitStatusSynchronizeThread()
         {
-            Thread pinger = new Thread(() =>
+            Thread statusUpd = new Thread(() =>
             {
                 while (true)
                 {
@@ -194,7 +194,7 @@ namespace Galvelio.Client.Core
                     Thread.Sleep(pingPeriodMs);
                 }
             });
-            pinger.Start();
+            statusUpd.Start();
         }
 
         #endregion
@@ -432,10 +432,10 @@ namespace Galvelio.Client.Core
             {
                 Register registerRequest = new Register();
                 registerRequest.Option = "autoregisterDevice";
-                RenmerexDynamicAttribute nema = new RenmerexDynamicAttribute();
-                nema.AttributeName = "EthernetMAC";
-                nema.AttributeValue = ethernetMAC;
-                registerRequest.DA = new[] { nema };
+                RenmerexDynamicAttribute macAttribute = new RenmerexDynamicAttribute();
+                macAttribute.AttributeName = "EthernetMAC";
+                macAttribute.AttributeValue = ethernetMAC;
+                registerRequest.DA = new[] { macAttribute };
                 var response = Util.MakeWebRequest(MCSRequestFactory.CreateMessage("MCUtilities.RegisterRequest", registerRequest));
             }
             catch (Exception ex)
@@ -536,8 +536,7 @@ namespace Galvelio.Client.Core
 
         public void SetVolumeLevel(float f)
         {
-            string aa = f.ToString().Replace(",", ".");
-            DeviceAdapter.RunJavascript("radio.setVolumeLevel("+aa+")");
+            DeviceAdapter.RunJavascript("radio.setVolumeLevel("+f.ToString().Replace(",", ".")+")");
         }
         public void RadioPlayerStarted()
         {
@@ -555,9 +554,8 @@ namespace Galvelio.Client.Core
             string logPath= string.Empty;
             try
             {
-                string retVal =  DeviceAdapter.CollectLog();
-                Log.Info(TAG,"Log collected at: " + retVal);
-                logPath = retVal;
+                logPath = DeviceAdapter.CollectLog();
+                Log.Info(TAG,"Log collected at: " + logPath);
                               
             }
             catch (Exception e)

@@ -93,9 +93,8 @@ namespace Galvelio.Client.Android.DeviceSpecific
 					}
 				}              
 			}           
-			catch (Exception ex)
+			catch (Exception)
 			{
-				var messages = ex.Message;
 			}
 		}
 		#endregion

@@ -150,16 +150,16 @@ namespace Galvelio.Client.Android.DeviceSpecific
 
         void SendAudioCommand(string action, string commandParam)
         {
-            string cmdStr = "com.xamarin.action.PLAY";
+            string cmdStr = StreamingBackgroundService.ActionPlay;
 
             if (action == "pause")
-                cmdStr = "com.xamarin.action.PAUSE";
+                cmdStr = StreamingBackgroundService.ActionPause;
             else if (action == "stop")
-                cmdStr = "com.xamarin.action.STOP";
+                cmdStr = StreamingBackgroundService.ActionStop;
             else if (action == "setVolume")
-                cmdStr = "com.xamarin.action.SETVOL";
+                cmdStr = StreamingBackgroundService.ActionSetVolume;
             else if (action == "getVolume")
-                cmdStr = "com.xamarin.action.GETVOL";
+                cmdStr = StreamingBackgroundService.ActionGetVolume;
            
 
             var streamingBackgroundService = StreamingBackgroundService.GetInstance(context);
@@ -209,10 +209,10 @@ namespace Galvelio.Client.Android.DeviceSpecific
                     }
                     else
                     {
-                        LayoutInflater adbInflater = LayoutInflater.From(context);
-                        View eulaLayout = adbInflater.Inflate(Resource.Layout.customlayout, null);
-                        var adb = new AlertDialog.Builder(context, 5);
-                        var wv = eulaLayout.FindViewById<WebView>(Resource.Id.mywebview);
+                        LayoutInflater inflater = LayoutInflater.From(context);
+                        View dialogLayout = inflater.Inflate(Resource.Layout.customlayout, null);
+                        var adb = new AlertDialog.Builder(context, AlertDialog.ThemeDeviceDefaultLight);
+                        var wv = dialogLayout.FindViewById<WebView>(Resource.Id.mywebview);
                         wv.Settings.JavaScriptEnabled = true;
                         wv.Settings.AllowFileAccess = true;
                         wv.Settings.AllowContentAccess = true;
@@ -229,7 +229,7 @@ namespace Galvelio.Client.Android.DeviceSpecific
 
                         var height = displaysize.Height()*.90f;
 
-                        adb.SetView(eulaLayout);
+                        adb.SetView(dialogLayout);
 
                         AlertDialog alertDialog = adb.Create();
                         alertDialog.SetCanceledOnTouchOutside(true);
@@ -240,7 +240,7 @@ namespace Galvelio.Client.Android.DeviceSpecific
 
                         wv.LoadUrl(clickUrl);
 
-                        var closeButton = eulaLayout.FindViewById<ImageButton>(Resource.Id.closeButton);
+                        var closeButton = dialogLayout.FindViewById<ImageButton>(Resource.Id.closeButton);
                         closeButton.Click += (s, e) =>
                         {
                             wv.StopLoading();

@@ -107,8 +107,7 @@ namespace Galvelio.Client.Android.DeviceSpecific {
             get
             {
                 //Workaround to determine the path where index.html is located
-                var path = Path.Combine(AssetController.StoragePath,"www","index.html");
-                return "file://" + path;
+                return "file://" + Path.Combine(AssetController.StoragePath,"www","index.html");
             }
         } 
 

@@ -119,7 +119,7 @@ namespace Galvelio.Client.Android.DeviceSpecific.BackgroundStreamingAudio {
         void GetVolume(){
             try {
                 var currentVol = audioManager.GetStreamVolume (Stream.Music);
-                var normalizedVol = (float)((float)currentVol / (float)volMax);
+                var normalizedVol = (float)currentVol / volMax;
 
                 MobileComfortServer.GetInstance ().SetVolumeLevel (normalizedVol);
 
