@@ -229,9 +229,9 @@ namespace Galvelio.Client.Android
                     webView.Visibility = ViewStates.Gone;
                     containerView.Visibility = ViewStates.Visible;
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    System.Diagnostics.Trace.WriteLine("Show custom view failed" + ex.ToString());
                 }
             }
 
@@ -246,9 +246,9 @@ namespace Galvelio.Client.Android
                     containerView.Visibility = ViewStates.Gone;
                     customViewCallback.OnCustomViewHidden();
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    System.Diagnostics.Trace.WriteLine("Hide custom view failed" + ex.ToString());
                 }
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -9,6 +10,7 @@ using Android.Media;
 using Android.Views;
 using Android.Widget;
 using Galvelio.Client.Android;
+using Galvelio.Client.Android.DeviceSpecific.BackgroundStreamingAudio;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -109,6 +111,20 @@ namespace Galvelio.Client.Tests
             device.Server.UpdateGenericContent();
             Thread.Sleep(300);
             Assert.DoesNotContain(device.JsSince(mark), u => u.Contains("reloadUI") || u.Contains("onEvent(\"Menu\""));
+
+            // Settings without an update period keep the period the sync had.
+            var period = device.Server.ContentUpdatePeriodMs;
+            try
+            {
+                device.EditData("MCUtilities.GalvelioSettingsRequest", d => d.Remove("GalvelioContentUpdatePeriod"));
+                device.NewContent();
+                device.Server.UpdateGenericContent();
+                Assert.Equal(period, device.Server.ContentUpdatePeriodMs);
+            }
+            finally
+            {
+                device.EditData("MCUtilities.GalvelioSettingsRequest", d => d["GalvelioContentUpdatePeriod"] = "60000");
+            }
         }
 
         [Fact]
@@ -155,6 +171,10 @@ namespace Galvelio.Client.Tests
             device.Call("setMessageState", "setReadMessages", "1");
             device.WaitFor(() => device.ReadContent("Messages.js") is var messages
                 && messages.Contains("\"ID\":\"1\",\"Status\":\"read\"") && !messages.Contains("\"ID\":\"2\""));
+            // Once the server's list (with its subjects) is on the device, reading a read message again leaves the badge.
+            device.WaitFor(() => device.ReadContent("Messages.js").Contains("\"Status\":\"read\",\"Subject\""));
+            device.Call("setMessageState", "setReadMessages", "1");
+            Assert.Contains("\"BadgeCount\":0,", device.ReadContent("Messages.js"));
 
             device.Relaunch(new Intent().PutExtra("OpenMessages", true));
             device.WaitFor(() => device.WebView.Urls.Contains("javascript:galvelio.gotoMessages();"));
@@ -183,8 +203,6 @@ namespace Galvelio.Client.Tests
             Host.BackPressed();
             device.WaitJs(mark, "galvelio.androidBackButtonClick();");
             var log = (string)device.Call("collectLog");
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             Assert.Contains(File.ReadAllLines(log), l => l.Contains("Toast: This is a Toast from C#!!"));
 
             device.Call("setClosing", "true");
@@ -201,7 +219,10 @@ namespace Galvelio.Client.Tests
             device.WaitLog(mark, "WifiLock acquired");
             Assert.Single(device.LogSince(mark), l => l.Contains("MultiPlayer.play"));
 
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             device.Call("audioCommand", "setVolume", "0.5");
+            CultureInfo.CurrentCulture = culture;
             var audio = (AudioManager)Host.Current.GetSystemService(Context.AudioService);
             Assert.Equal(7, audio.GetStreamVolume(global::Android.Media.Stream.Music));
             device.Call("audioCommand", "getVolume", "");
@@ -218,6 +239,10 @@ namespace Galvelio.Client.Tests
             device.WaitLog(mark, "MultiPlayer.stop ()V");
             Host.Resume();
             device.WaitJs(mark, "galvelio.radioControl();");
+
+            // The player reports an error without a message.
+            new MultiPlayerCallBack(StreamingBackgroundService.GetInstance(Host.Current)).PlayerException(new Java.Lang.Throwable());
+            device.WaitLog(mark, "GALVELIO.AudioService: Error:");
         }
 
         [Fact]

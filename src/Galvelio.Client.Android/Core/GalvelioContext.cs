@@ -20,8 +20,8 @@ namespace Galvelio.Client.Core
 		public static string DeviceID { get{ return deviceID; } set{ deviceID = value;}}
 		public static MCUtilities.DeviceModels DeviceModel { get{ return deviceModel; } set{ deviceModel = value;}}
 		public static string InetPub { get{ return inetPub; } set{ inetPub = value;}}        
-        public static string JsonPath { get{ return Path.Combine(inetPub,"data","global");} set{ inetPub = value;}}
-        public static string ContentPath { get{ return Path.Combine(inetPub,"data","content");} set{ inetPub = value;}}
+        public static string JsonPath { get{ return Path.Combine(inetPub,"data","global");} set{ inetPub = Path.GetDirectoryName(Path.GetDirectoryName(value));}}
+        public static string ContentPath { get{ return Path.Combine(inetPub,"data","content");} set{ inetPub = Path.GetDirectoryName(Path.GetDirectoryName(value));}}
         public static string MCSIPAddress { get{ return mcsIPAddress; } set{ mcsIPAddress = value;}}
 		public static string GSIPAddress { get{ return gsIPAddress; } set{ gsIPAddress = value;}}
         public static string DeviceToken { get{ return deviceToken; } set{ deviceToken = value; } }

@@ -581,18 +581,20 @@ namespace Galvelio.Client.Core
             try
             {
                 // First Local Save for Performance Wise
-                MCUtilities.Model.Response.Messages cached = Util.ReadContent<MCUtilities.Model.Response.Messages>();
-                var IDs = msgIDs.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string item in IDs)
-                {
-                    cached.BadgeCount -= 1;
-                    if (requestType == "setDeleteMessages")
-                        cached.MessageList.First(m => m.ID == item).Status = "deleted";
-                    else
-                        cached.MessageList.First(m => m.ID == item).Status = "read";
-                }
                 lock (messageSynch)
                 {
+                    MCUtilities.Model.Response.Messages cached = Util.ReadContent<MCUtilities.Model.Response.Messages>();
+                    var IDs = msgIDs.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                    foreach (string item in IDs)
+                    {
+                        string status = cached.MessageList.First(m => m.ID == item).Status;
+                        if (status != "read" && status != "deleted")
+                            cached.BadgeCount -= 1;
+                        if (requestType == "setDeleteMessages")
+                            cached.MessageList.First(m => m.ID == item).Status = "deleted";
+                        else
+                            cached.MessageList.First(m => m.ID == item).Status = "read";
+                    }
                     Util.SaveContent<MCUtilities.Model.Response.Messages>(cached);
                 }
 
@@ -984,7 +986,9 @@ namespace Galvelio.Client.Core
         private void GetGalvelioSettings(string contentResponse, string languageCode="")
         {
             GalvelioSettings contents = JsonConvert.DeserializeObject<GalvelioSettings>(contentResponse);
-            int.TryParse(contents.GalvelioContentUpdatePeriod, out contentUpdatePeriodMs);
+            int period;
+            if (int.TryParse(contents.GalvelioContentUpdatePeriod, out period))
+                contentUpdatePeriodMs = period;
             if (Util.SaveContent<GalvelioSettings>(contentResponse, string.Empty, languageCode))
             {
                 //Cahching GalvelioSettings for performance wise

@@ -129,8 +129,8 @@ namespace Galvelio.Client.Android.DeviceSpecific
 		private void CopySingleFile(string path, Stream content)
 		{
 			Log.Info (TAG, string.Format ("Copy file:{0} start:{1}", path, DateTime.Now));
-			using (var stream = File.Create(path))
 			using (content)
+			using (var stream = File.Create(path))
 			{
 				content.CopyTo(stream);
             }

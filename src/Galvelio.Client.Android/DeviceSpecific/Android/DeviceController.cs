@@ -130,7 +130,7 @@ namespace Galvelio.Client.Android.DeviceSpecific {
         public string CollectLog(){
             //We create first a empty file. Android has not rights to overwrite.*/
             var filePath = Path.Combine (global::Android.OS.Environment.ExternalStorageDirectory.Path, "nemolog_" + DateTime.Now.ToString ("yyyyMMddHHmm") + ".txt");
-            File.Create (filePath);
+            File.Create (filePath).Close();
 
             Java.Lang.Runtime.GetRuntime().Exec("logcat -d -v time -f " + filePath);
 

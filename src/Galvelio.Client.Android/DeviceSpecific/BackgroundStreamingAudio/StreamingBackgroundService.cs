@@ -108,7 +108,7 @@ namespace Galvelio.Client.Android.DeviceSpecific.BackgroundStreamingAudio {
 
         void SetVolume(string vol){
             try {
-                double newVolume= Double.Parse (vol);
+                double newVolume= Double.Parse (vol, System.Globalization.CultureInfo.InvariantCulture);
                 int calculateVol = (int)(volMax*newVolume);
                 audioManager.SetStreamVolume (Stream.Music, calculateVol, VolumeNotificationFlags.ShowUi);
             } catch (System.Exception ex) {
@@ -208,7 +208,7 @@ namespace Galvelio.Client.Android.DeviceSpecific.BackgroundStreamingAudio {
 
 		public void PlayerException(Java.Lang.Throwable p0)
 		{
-			global::Android.Util.Log.Info (TAG, "Error:" + p0.Message.ToString() );
+			global::Android.Util.Log.Info (TAG, "Error:" + p0.Message );
 		}
 
 		public void PlayerMetadata(string p0, string p1)
