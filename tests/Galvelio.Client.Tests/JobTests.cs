@@ -114,6 +114,8 @@ namespace Galvelio.Client.Tests
 
             // Settings without an update period keep the period the sync had.
             var period = device.Server.ContentUpdatePeriodMs;
+            var path = Path.Combine(device.Data, "MCUtilities.GalvelioSettingsRequest.json");
+            var settings = File.ReadAllText(path);
             try
             {
                 device.EditData("MCUtilities.GalvelioSettingsRequest", d => d.Remove("GalvelioContentUpdatePeriod"));
@@ -123,7 +125,7 @@ namespace Galvelio.Client.Tests
             }
             finally
             {
-                device.EditData("MCUtilities.GalvelioSettingsRequest", d => d["GalvelioContentUpdatePeriod"] = "60000");
+                File.WriteAllText(path, settings);
             }
         }
 
